@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Used by dfTweenMethods
+/// </summary>
+public delegate void TweenNotification();
