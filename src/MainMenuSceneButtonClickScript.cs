@@ -63,6 +63,29 @@ public class MainMenuSceneButtonClickScript : MonoBehaviour {
 		}	
 	}
 	
+	// Escape goes back one panel; on the main menu it opens the exit dialog.
+	void Update () {
+		if(Input.GetKeyDown(KeyCode.Escape)){
+			string screen=GameStatus.CurrentScreen;
+			if(screen=="MainMenuPanel") ShowPanel(MainMenuPanel,ExitPanel);
+			else if(screen=="ExitPanel") ShowPanel(ExitPanel,MainMenuPanel);
+			else if(screen=="LevelSelectionPanel") ShowPanel(LevelSelectionPanel,MainMenuPanel);
+			else if(screen=="ProfilePanel") ShowPanel(ProfilePanel,MainMenuPanel);
+			else if(screen=="SettingPanel") ShowPanel(SettingPanel,MainMenuPanel);
+			else if(screen=="ExtraPanel") ShowPanel(ExtraPanel,MainMenuPanel);
+			else if(screen=="ProfileCreationPanel") ShowPanel(ProfileCreationPanel,ProfilePanel);
+			else if(screen=="ProfileSelectionRemovalPanel") ShowPanel(ProfileSelectionRemovalPanel,ProfilePanel);
+			else if(screen=="OurGamesPanel") ShowPanel(OurGamesPanel,ExtraPanel);
+			else if(screen=="MissionBriefPanel") ShowPanel(MissioBriefPanel,LevelSelectionPanel);
+		}
+	}
+
+	private void ShowPanel(dfPanel from,dfPanel to){
+		from.IsVisible=false;
+		to.IsVisible=true;
+		GameStatus.CurrentScreen=to.name;
+	}
+	
 	/// <summary>
 	/// Buttons are told apart only by their GameObject name, so renaming one in the scene silently
 	/// disconnects its handler.
@@ -170,6 +193,14 @@ public class MainMenuSceneButtonClickScript : MonoBehaviour {
 			// The half-second wait blocks the main thread before quitting.
 			Thread.Sleep(500);
 			Application.Quit();
+		}
+		// A listed profile's name becomes the current profile.
+		dfTextbox profileBox=sender as dfTextbox;
+		if(ProfileTextList.Contains(profileBox) && ProfileManager.Contains(profileBox.Text)){
+			CurrentProfileTextBox.Text=profileBox.Text;
+			ProfileSelectionRemovalPanel.IsVisible=false;
+			ProfilePanel.IsVisible=true;
+			GameStatus.CurrentScreen="ProfilePanel";
 		}
 		if(sender.name=="ShootButton"){
 			MissioBriefPanel.IsVisible=false;

@@ -275,7 +275,7 @@ public class Player : MonoBehaviour {
 					// Normal speed returns at the moment of impact, overriding any slow motion.
 					Time.timeScale=1.0f;
 					ArtificialInteligence artificialInteligence=hit.collider.transform.root.gameObject.GetComponent<ArtificialInteligence>();
-					if(GameStatus.CurrentDifficulty==DifficultyState.Normal){
+					if(GameStatus.CurrentDifficulty==DifficultyState.Kill){
 						GameVariables.Killed+=1;
 					}
 					if(GameStatus.CurrentDifficulty==DifficultyState.Headshot){
@@ -403,7 +403,7 @@ public class Player : MonoBehaviour {
 						if(target.tag=="prey" && hit.collider.gameObject.name!="Head"){
 							Instantiate(hitBloodEffect,hit.point,Quaternion.identity);
 							target.gameObject.SendMessage("Die");
-							if(GameStatus.CurrentDifficulty==DifficultyState.Normal && otherScript.isDead){
+							if(GameStatus.CurrentDifficulty==DifficultyState.Kill && otherScript.isDead){
 								GameVariables.Killed+=1;
 							}
 							if(GameStatus.CurrentDifficulty==DifficultyState.Headshot && otherScript.isDead){
