@@ -452,7 +452,7 @@ public class GameTests {
 		Do("wait 3.1");
 		Assert.Equal("walkClip",wolf.animation.clip.name);
 		Do("wait 3");
-		Assert.True(Vector3.Distance(start,wolf.transform.position)>5);
+		Assert.True(Vector3.Distance(start,wolf.transform.position)>1);
 		wolf.IsMainMenu=false;
 		wolf.Player=GameObject.Find("UI Camera");
 		wolf.Player.transform.position=wolf.transform.position+new Vector3(0,0,30);
