@@ -420,7 +420,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void TooFewWolvesLeftForTheHeadshotsFails(){
+	public void OnAHeadshotLevelBodyKillsFailOnceTooFewWolvesAreLeftForTheHeadshots(){
 		List<GameObject> wolves=Play(6);
 		Fire(wolves[0].transform.position);
 		Assert.Equal(1,GameVariables.Killed);

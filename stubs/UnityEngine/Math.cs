@@ -119,6 +119,5 @@ namespace UnityEngine {
 		public Color(float r,float g,float b,float a){ this.r=r; this.g=g; this.b=b; this.a=a; }
 		public static Color red{ get{ return new Color(1,0,0,1); } }
 		public static Color white{ get{ return new Color(1,1,1,1); } }
-		public override string ToString(){ return "RGBA("+r+", "+g+", "+b+", "+a+")"; }
 	}
 }

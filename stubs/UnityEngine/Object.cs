@@ -129,7 +129,6 @@ namespace UnityEngine {
 		public GameObject gameObject{ get; internal set; }
 		public Transform transform{ get{ return gameObject.transform; } }
 		public override string name{ get{ return gameObject.name; } set{ gameObject.name=value; } }
-		public string tag{ get{ return gameObject.tag; } }
 		public Animation animation{ get{ return GetComponent<Animation>(); } }
 		public AudioSource audio{ get{ return GetComponent<AudioSource>(); } }
 
