@@ -74,7 +74,7 @@ public static class Program {
 			if(obj.GetComponent<Wolf>()!=null) Console.WriteLine("menu wolf: "+obj.GetComponent<Animation>().clip.name+" at "+obj.transform.position+", facing "+obj.transform.rotation.eulerAngles.y.ToString("0")+" degrees");
 		}
 		if(Engine.LoadedScene!="GamePlay") return;
-		Console.WriteLine("kills "+GameVariables.Killed+" of "+GameVariables.TotalWolves+", headshots "+GameVariables.HeadshotKilled+" of "+GameVariables.RequiredHeadshots);
+		Console.WriteLine("kills "+GameVariables.Killed+" of "+GameVariables.TotalWolves+", headshots "+GameVariables.HeadshotKilled+" of "+GameVariables.RequiredHeadshots+", time scale "+Time.timeScale.ToString("0.00"));
 		if(GUI.drawn.Count>0) Console.WriteLine("crosshair: "+GUI.drawn[GUI.drawn.Count-1].name);
 		int number=0;
 		foreach(GameObject obj in Engine.objects){
