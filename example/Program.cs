@@ -56,10 +56,8 @@ public static class Program {
 		GameObject obj=GameObject.Find(name);
 		dfControl control=obj==null?null:obj.GetComponent<dfControl>();
 		if(control==null) throw new ArgumentException("there is no control "+name);
-		for(Transform t=obj.transform;t!=null;t=t.parent){
-			dfControl shown=t.GetComponent<dfControl>();
-			if(shown!=null && !shown.IsVisible) throw new ArgumentException(t==obj.transform?name+" is hidden":name+" is in the hidden "+t.name);
-		}
+		Transform hidden=HiddenBy(obj.transform);
+		if(hidden!=null) throw new ArgumentException(hidden==obj.transform?name+" is hidden":name+" is in the hidden "+hidden.name);
 		if(!control.IsEnabled) throw new ArgumentException(name+" is disabled");
 		return control;
 	}
@@ -69,7 +67,7 @@ public static class Program {
 		foreach(GameObject obj in Engine.objects){
 			dfControl control=obj.GetComponent<dfControl>();
 			dfTweenPlayableBase tween=obj.GetComponent<dfTweenPlayableBase>();
-			if(control!=null && Visible(obj.transform)) Console.WriteLine(Describe(control));
+			if(control!=null && HiddenBy(obj.transform)==null) Console.WriteLine(Describe(control));
 			if(tween!=null && tween.IsPlaying) Console.WriteLine("tween "+tween.TweenName+" playing, at "+tween.GetType().GetField("Value").GetValue(tween));
 			if(obj.GetComponent<Wolf>()!=null) Console.WriteLine("menu wolf: "+obj.GetComponent<Animation>().clip.name+" at "+obj.transform.position+", facing "+obj.transform.rotation.eulerAngles.y.ToString("0")+" degrees");
 		}
@@ -86,12 +84,13 @@ public static class Program {
 		}
 	}
 
-	private static bool Visible(Transform t){
+	// The control itself or the first parent that is hidden, or null when all are visible.
+	private static Transform HiddenBy(Transform t){
 		for(;t!=null;t=t.parent){
 			dfControl control=t.GetComponent<dfControl>();
-			if(control!=null && !control.IsVisible) return false;
+			if(control!=null && !control.IsVisible) return t;
 		}
-		return true;
+		return null;
 	}
 
 	private static string Describe(dfControl control){

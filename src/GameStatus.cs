@@ -40,14 +40,16 @@ public static class GameStatus {
 
 	// The engine slows the picture but not the sound, so every sound follows the time scale.
 	public static void SlowMotionAll(){
-		foreach(AudioSource source in Object.FindObjectsOfType<AudioSource>()){
-			source.pitch=Time.timeScale;
-		}
+		SetPitchAll(Time.timeScale);
 	}
 
 	public static void ReleaseSlowMotionAll(){
+		SetPitchAll(1);
+	}
+
+	private static void SetPitchAll(float pitch){
 		foreach(AudioSource source in Object.FindObjectsOfType<AudioSource>()){
-			source.pitch=1;
+			source.pitch=pitch;
 		}
 	}
 }
