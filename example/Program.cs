@@ -69,7 +69,7 @@ public static class Program {
 			dfTweenPlayableBase tween=obj.GetComponent<dfTweenPlayableBase>();
 			if(control!=null && HiddenBy(obj.transform)==null) Console.WriteLine(Describe(control));
 			if(tween!=null && tween.IsPlaying) Console.WriteLine("tween "+tween.TweenName+" playing, at "+tween.GetType().GetField("Value").GetValue(tween));
-			if(obj.GetComponent<Wolf>()!=null) Console.WriteLine("menu wolf: "+obj.GetComponent<Animation>().clip.name+" at "+obj.transform.position+", facing "+obj.transform.rotation.eulerAngles.y.ToString("0")+" degrees");
+			if(obj.GetComponent<Wolf>()!=null) Console.WriteLine("menu wolf: "+(obj.GetComponent<Animation>().clip==null?"no clip yet":obj.GetComponent<Animation>().clip.name)+" at "+obj.transform.position+", facing "+obj.transform.rotation.eulerAngles.y.ToString("0")+" degrees");
 		}
 		if(Engine.LoadedScene!="GamePlay") return;
 		Console.WriteLine("kills "+GameVariables.Killed+" of "+GameVariables.TotalWolves+", headshots "+GameVariables.HeadshotKilled+" of "+GameVariables.RequiredHeadshots+", time scale "+Time.timeScale.ToString("0.00"));

@@ -384,7 +384,7 @@ public class GameTests {
 		Assert.Equal(new[]{"Mission Accomplished","Hunter","2","2","3 Minute(s)","0 Minute(s) "+(int)GameVariables.TimeUsed+" Second(s)",((int)(180/GameVariables.TimeUsed*500)).ToString()},new[]{"GameOverLabel","nameLabel","totalWolves","killed","totalTimeAllowed","timeUsed","highScore"}.Select(Label));
 		Assert.Equal(2,Regex.Matches(output.ToString(),"Ads: banner shown").Count);
 		Assert.Equal(1,PlayerPrefs.GetInt("UnlockedLevelIndex"));
-		Do("click NextButton","wait 0.1");
+		Do("click NextButton","show","wait 0.1");
 		Assert.True(Visible("LevelSelectionPanel"));
 		Assert.True(Get<dfButton>("Button2").IsEnabled);
 		Assert.Equal("Button22",Get<dfButton>("Button2").BackgroundSprite);
@@ -414,7 +414,7 @@ public class GameTests {
 		Do("click ReplayButton","wait 0.1");
 		Assert.True(Visible("LevelSelectionPanel"));
 		Play(1,1f/60);
-		Do("wait 18.1","click MenuButton","wait 0.1");
+		Do("wait 18.1","click MenuButton","show","wait 0.1");
 		Assert.Equal("MainMenu",Engine.LoadedScene);
 		Assert.True(Visible("MainMenuPanel"));
 	}
