@@ -176,7 +176,7 @@ public class Player : MonoBehaviour {
 			}
 			else{
 				GameStatus.ReleaseSlowMotionAll();
-				if(Time.timeScale < 1 && SlowMotionBar.Value<1.0f){
+				if(Time.timeScale < 1){
 					AudioSource slowMotionAudioSource=GameObject.Find("SlowMotion").GetComponent<AudioSource>();
 					slowMotionAudioSource.clip=slowMotionAudioOut;
 					if(!slowMotionAudioSource.isPlaying){

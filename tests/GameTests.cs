@@ -341,6 +341,8 @@ public class GameTests {
 		Assert.Equal(1,Time.timeScale);
 		Assert.Equal(1,Get<AudioSource>("BackgroundSound").pitch);
 		Assert.True(Get<dfProgressBar>("SlowMotionBar").Value>drained);
+		Do("key O","wait 1","key O","wait 3");
+		Assert.Equal(1,Time.timeScale);
 	}
 
 	[Fact]
