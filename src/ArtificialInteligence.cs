@@ -53,12 +53,15 @@ public class ArtificialInteligence : MonoBehaviour {
 	public void Die(){
 		hits+=1;
 		if(hits>=GameStatus.HitCount){
-			isDead=true;
+			MustDie();
 		}
 	}
 
+	// A dead wolf stays in the scene, but shots and the crosshair pass through it.
 	public void MustDie(){
 		isDead=true;
+		GetComponent<Collider>().enabled=false;
+		transform.FindChild("Head").GetComponent<Collider>().enabled=false;
 	}
 
 	public void RunToPlayer(){

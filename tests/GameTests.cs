@@ -329,6 +329,18 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void ADeadWolfIsNoTargetForShotsOrTheCrosshair(){
+		List<GameObject> wolves=Play(4);
+		Fire(wolves[0].transform.position);
+		Fire(wolves[0].transform.position);
+		Aim(Head(wolves[0]));
+		Assert.Equal("dot",GUI.drawn.Last().name);
+		Fire(Head(wolves[0]),12);
+		Assert.Equal(1,GameVariables.Killed);
+		Assert.Equal(0,GameVariables.HeadshotKilled);
+	}
+
+	[Fact]
 	public void OTogglesSlowMotionEasingToHalfSpeedWhileTheBarDrainsAndRefills(){
 		Play(1);
 		Do("key O","wait 5");
