@@ -176,7 +176,7 @@ public class Player : MonoBehaviour {
 			}
 			else{
 				GameStatus.ReleaseSlowMotionAll();
-				if(Time.timeScale < 1){
+				if(Time.timeScale < 1 && !GameStatus.GamePaused){
 					AudioSource slowMotionAudioSource=GameObject.Find("SlowMotion").GetComponent<AudioSource>();
 					slowMotionAudioSource.clip=slowMotionAudioOut;
 					if(!slowMotionAudioSource.isPlaying){

@@ -254,9 +254,10 @@ public class GameTests {
 		Assert.Equal("2 : 58",Label("TimeAllowedLabel"));
 		Assert.Equal("2",Label("TotalWolvesLabel"));
 		Assert.Equal("0",Label("KilledLabel"));
-		Do("key Escape","wait 2");
+		Do("key Escape","wait 10");
 		Assert.True(Visible("hudPausePanel"));
 		Assert.False(Visible("hudPanel"));
+		Assert.Equal(0,Time.timeScale);
 		Assert.Equal("2 : 58",Label("TimeAllowedLabel"));
 		Do("key Escape");
 		Assert.True(Visible("hudPanel"));
