@@ -472,7 +472,7 @@ public class Player : MonoBehaviour {
 	public void CreateWolves(int numWolves){
 		for(int i=0;i<numWolves;i++){
 			// Wolves spawn with x in -70..69 and z in 50..124, on the ground plane.
-			Instantiate(Wolf,new Vector3(Random.Range(-70,70),0,Random.Range(50,125)),new Quaternion(0,Random.Range(0,360),0,1));
+			Instantiate(Wolf,new Vector3(Random.Range(-70,70),0,Random.Range(50,125)),Quaternion.Euler(0,Random.Range(0,360),0));
 		}
 	}
 	

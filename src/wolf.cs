@@ -46,11 +46,12 @@ public class Wolf : MonoBehaviour {
 		// seconds from 8 to 24, and walkLength from 10 to 29.
 		idleLength=Random.Range(8,25);
 		walkLength=Random.Range(10,30);
-		// index runs from 0 to 21, so LookAtPointList must hold at least 22 entries or the indexer
-		// throws.
-		int index=Random.Range(0,22);
-		GameObject point=LookAtPointList[index];
-		neededRotation = Quaternion.LookRotation(point.transform.position-transform.position);
+		// Only the menu wolf walks toward look-at points; without any the wolf keeps its heading.
+		if(LookAtPointList.Count>0){
+			int index=Random.Range(0,LookAtPointList.Count);
+			GameObject point=LookAtPointList[index];
+			neededRotation = Quaternion.LookRotation(point.transform.position-transform.position);
+		}
 	}
 	
 	// Update is called once per frame
@@ -100,7 +101,7 @@ public class Wolf : MonoBehaviour {
 							howlTimer=0;walkTimer=0;
 							walkLength=Random.Range(5,20);
 							idleTimer=0;idleLength=Random.Range(5,30);
-							int index=Random.Range(0,22);
+							int index=Random.Range(0,LookAtPointList.Count);
 							GameObject point=LookAtPointList[index];
 							neededRotation = Quaternion.LookRotation(point.transform.position-transform.position);
 						}
@@ -111,16 +112,15 @@ public class Wolf : MonoBehaviour {
 			if(!IsMainMenu)
 			{
 				UpdateState();	
-				// Run is assigned after Howl, so Run wins whenever distance is over 20, and Howl
-				// holds only at 20 or less. UpdateState above plays the state from the previous
-				// frame.
+				// Run is assigned after Howl, so Run wins under 20, and Howl holds from 20 to under
+				// 50. UpdateState above plays the state from the previous frame.
 				float distance=Vector3.Distance(Player.transform.position,transform.position);
 				if(distance<50)
 				{
 					CurrentState=WolfState.Howl;
 				}	
 				
-				if(distance>20)
+				if(distance<20)
 				{
 					CurrentState=WolfState.Run;
 				}
@@ -176,6 +176,8 @@ public class Wolf : MonoBehaviour {
 			
 			animation.clip=runClip;
 			animation.Play();
+			SmoothLookAtPlayer();
+			RunForward();
 			break;
 		case WolfState.Howl:
 			

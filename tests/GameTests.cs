@@ -457,7 +457,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void MenuWolfIdlesHowlsAndWalksAndInPlayRunsOrHowlsByDistance(){
+	public void MenuWolfIdlesHowlsAndWalksAndInPlayHowlsThenChargesAsThePlayerNears(){
 		Wolf wolf=Get<Wolf>("Wolf");
 		Vector3 start=wolf.transform.position;
 		Assert.Equal("idleLookAroundClip",wolf.animation.clip.name);
@@ -468,14 +468,21 @@ public class GameTests {
 		Assert.Equal("walkClip",wolf.animation.clip.name);
 		Do("wait 3");
 		Assert.True(Vector3.Distance(start,wolf.transform.position)>1);
-		wolf.IsMainMenu=false;
-		wolf.Player=GameObject.Find("UI Camera");
-		wolf.Player.transform.position=wolf.transform.position+new Vector3(0,0,30);
+		Console.SetError(output);
+		Wolf hunting=new GameObject("PlayWolf").AddComponent<Wolf>();
+		hunting.gameObject.AddComponent<Animation>();
+		hunting.idleNormalClip=wolf.idleNormalClip;
+		hunting.howlClip=wolf.howlClip;
+		hunting.runClip=wolf.runClip;
+		hunting.Player=GameObject.Find("UI Camera");
+		hunting.Player.transform.position=new Vector3(0,0,30);
 		Do("wait 0.1");
-		Assert.Equal("runClip",wolf.animation.clip.name);
-		wolf.Player.transform.position=wolf.transform.position+new Vector3(0,0,10);
-		Do("wait 0.1");
-		Assert.Equal("howlClip",wolf.animation.clip.name);
+		Assert.Equal("howlClip",hunting.animation.clip.name);
+		hunting.Player.transform.position=new Vector3(0,0,10);
+		Do("wait 1");
+		Assert.Equal("runClip",hunting.animation.clip.name);
+		Assert.InRange(hunting.transform.position.z,7f,9f);
+		Assert.DoesNotContain("Exception",output.ToString());
 	}
 
 	[Fact]
