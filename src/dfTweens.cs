@@ -13,13 +13,11 @@ public abstract class dfTweenPlayableBase : UnityEngine.MonoBehaviour {
     public abstract void Play();
     public abstract void Stop();
     public abstract void Reset();
-    protected dfTweenPlayableBase() {
-    }
     public void Enable() {
-        base.enabled = true;
+        enabled = true;
     }
     public void Disable() {
-        base.enabled = false;
+        enabled = false;
     }
     /// <summary>
     /// The tween name comes first, so log lines can be told apart when several tweens sit on one
@@ -32,8 +30,6 @@ public abstract class dfTweenPlayableBase : UnityEngine.MonoBehaviour {
 
 [UnityEngine.AddComponentMenu("Daikon Forge/Tweens/Rotation")]
 public class dfTweenRotation : dfTweenComponent<UnityEngine.Quaternion> {
-    public dfTweenRotation() {
-    }
     /// <summary>
     /// Rotations combine by quaternion multiplication rather than addition, and the operand order
     /// changes the result.
@@ -69,37 +65,31 @@ public class dfTweenRotation : dfTweenComponent<UnityEngine.Quaternion> {
 
 [UnityEngine.AddComponentMenu("Daikon Forge/Tweens/Vector2")]
 public class dfTweenVector2 : dfTweenComponent<UnityEngine.Vector2> {
-    public dfTweenVector2() {
-    }
     public override UnityEngine.Vector2 offset(UnityEngine.Vector2 lhs, UnityEngine.Vector2 rhs) {
         return lhs + rhs;
     }
     public override UnityEngine.Vector2 evaluate(UnityEngine.Vector2 startValue, UnityEngine.Vector2 endValue, float time) {
         // Each component is interpolated on its own with the same time value.
-        return new UnityEngine.Vector2(dfTweenComponent<UnityEngine.Vector2>.Lerp(startValue.x, endValue.x, time), dfTweenComponent<UnityEngine.Vector2>.Lerp(startValue.y, endValue.y, time));
+        return new UnityEngine.Vector2(Lerp(startValue.x, endValue.x, time), Lerp(startValue.y, endValue.y, time));
     }
 }
 
 [UnityEngine.AddComponentMenu("Daikon Forge/Tweens/Vector3")]
 public class dfTweenVector3 : dfTweenComponent<UnityEngine.Vector3> {
-    public dfTweenVector3() {
-    }
     public override UnityEngine.Vector3 offset(UnityEngine.Vector3 lhs, UnityEngine.Vector3 rhs) {
         return lhs + rhs;
     }
     public override UnityEngine.Vector3 evaluate(UnityEngine.Vector3 startValue, UnityEngine.Vector3 endValue, float time) {
-        return new UnityEngine.Vector3(dfTweenComponent<UnityEngine.Vector3>.Lerp(startValue.x, endValue.x, time), dfTweenComponent<UnityEngine.Vector3>.Lerp(startValue.y, endValue.y, time), dfTweenComponent<UnityEngine.Vector3>.Lerp(startValue.z, endValue.z, time));
+        return new UnityEngine.Vector3(Lerp(startValue.x, endValue.x, time), Lerp(startValue.y, endValue.y, time), Lerp(startValue.z, endValue.z, time));
     }
 }
 
 [UnityEngine.AddComponentMenu("Daikon Forge/Tweens/Vector4")]
 public class dfTweenVector4 : dfTweenComponent<UnityEngine.Vector4> {
-    public dfTweenVector4() {
-    }
     public override UnityEngine.Vector4 offset(UnityEngine.Vector4 lhs, UnityEngine.Vector4 rhs) {
         return lhs + rhs;
     }
     public override UnityEngine.Vector4 evaluate(UnityEngine.Vector4 startValue, UnityEngine.Vector4 endValue, float time) {
-        return new UnityEngine.Vector4(dfTweenComponent<UnityEngine.Vector4>.Lerp(startValue.x, endValue.x, time), dfTweenComponent<UnityEngine.Vector4>.Lerp(startValue.y, endValue.y, time), dfTweenComponent<UnityEngine.Vector4>.Lerp(startValue.z, endValue.z, time), dfTweenComponent<UnityEngine.Vector4>.Lerp(startValue.w, endValue.w, time));
+        return new UnityEngine.Vector4(Lerp(startValue.x, endValue.x, time), Lerp(startValue.y, endValue.y, time), Lerp(startValue.z, endValue.z, time), Lerp(startValue.w, endValue.w, time));
     }
 }
