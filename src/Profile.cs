@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public class RecommendedProfileData{
+public class ProfileKeys{
 	public const string Saved="Saved";
 	public const string ProfileCount="ProfileCount";
 	public const string DataCount="DataCount";
@@ -62,12 +62,12 @@ public static class ProfileManager{
 	/// </summary>
 	public static void Serialize(){
 		int numProfiles=ProfileList.Count;
-		PlayerPrefs.SetInt(RecommendedProfileData.ProfileCount,numProfiles);
+		PlayerPrefs.SetInt(ProfileKeys.ProfileCount,numProfiles);
 		for(int i=1;i<numProfiles;i++){
 			int numData=ProfileList[i].DataCount;
 			// One shared DataCount key is used, so every stored profile is assumed to have the
 			// same field count as the last one written.
-			PlayerPrefs.SetInt(RecommendedProfileData.DataCount,numData);
+			PlayerPrefs.SetInt(ProfileKeys.DataCount,numData);
 			for(int j=0;j<numData;j++){
 				// Keys take the form ProfileiDataj, e.g. Profile2Data1 for the second field of
 				// slot 2.
@@ -79,12 +79,12 @@ public static class ProfileManager{
 	}
 	
 	public static void Save(int value){
-		PlayerPrefs.SetInt(RecommendedProfileData.Saved,value);
+		PlayerPrefs.SetInt(ProfileKeys.Saved,value);
 		PlayerPrefs.Save();
 	}
 
 	public static int GetSaveStatus(){
-		return PlayerPrefs.GetInt(RecommendedProfileData.Saved);
+		return PlayerPrefs.GetInt(ProfileKeys.Saved);
 	}
 	
 	
@@ -92,10 +92,10 @@ public static class ProfileManager{
 	/// Appends to the list without clearing it, so calling it twice duplicates profiles.
 	/// </summary>
 	public static void Deserialize(){
-		int numProfiles=PlayerPrefs.GetInt(RecommendedProfileData.ProfileCount);
+		int numProfiles=PlayerPrefs.GetInt(ProfileKeys.ProfileCount);
 		for(int i=1;i<numProfiles;i++){
 			Profile profile=new Profile();
-			int numData=PlayerPrefs.GetInt(RecommendedProfileData.DataCount);
+			int numData=PlayerPrefs.GetInt(ProfileKeys.DataCount);
 			for(int j=0;j<numData;j++){
 				string key="Profile"+i.ToString()+"Data"+j.ToString();
 				string value=PlayerPrefs.GetString(key);
@@ -113,7 +113,7 @@ public static class ProfileManager{
 	
 	public static Profile GetDefaultProfile(){
 		// Throws if the list is empty; callers rely on slot 0 being seeded first.
-		return (Profile)ProfileList[0];
+		return ProfileList[0];
 	}
 	
 	public static Profile[] GetProfiles(){
@@ -122,7 +122,7 @@ public static class ProfileManager{
 	
 	public static Profile GetCurrentProfile(string name){
 		for(int i=0;i<ProfileList.Count;i++){
-			Profile profile=(Profile)ProfileList[i];
+			Profile profile=ProfileList[i];
 			// Profiles are matched by exact, case-sensitive name; the first match wins.
 			if(profile.GetData(0)==name){
 				return profile;
@@ -150,7 +150,7 @@ public static class ProfileManager{
 
 	public static bool Contains(string name){
 		for(int i=0;i<ProfileList.Count;i++){
-			Profile profile=(Profile)ProfileList[i];
+			Profile profile=ProfileList[i];
 			string profileName=profile.GetData(0);
 			if(name==profileName){
 				return true;
