@@ -219,9 +219,9 @@ public class Player : MonoBehaviour {
 			
 			AudioSource HeartBeatAudioSource=GameObject.Find("HeartBeat").GetComponent<AudioSource>();
 			if(HealthBar.Value<50){
-				dfTweenVector2 dfTweenVector2=HeartImage.GetComponent<dfTweenVector2>();
-				if(!dfTweenVector2.IsPlaying){
-					dfTweenVector2.Play();	
+				dfTweenVector2 heartTween=HeartImage.GetComponent<dfTweenVector2>();
+				if(!heartTween.IsPlaying){
+					heartTween.Play();	
 				}
 			}
 			// Bounds are exclusive, so values of exactly 40, 30 or 15 pick no new heartbeat clip
@@ -274,7 +274,6 @@ public class Player : MonoBehaviour {
 					target.SendMessage("MustDie");
 					// Normal speed returns at the moment of impact, overriding any slow motion.
 					Time.timeScale=1.0f;
-					ArtificialInteligence artificialInteligence=hit.collider.transform.root.gameObject.GetComponent<ArtificialInteligence>();
 					if(GameStatus.CurrentDifficulty==DifficultyState.Kill){
 						GameVariables.Killed+=1;
 					}
@@ -363,7 +362,6 @@ public class Player : MonoBehaviour {
 		RaycastHit hit;
 		if (Physics.Raycast (FiringPosition.transform.position,FiringPosition.transform.forward,out hit, 500)) {
 			if(hit.collider.gameObject.name=="Head"){
-				GameObject target=hit.collider.transform.root.gameObject;
 				return true;
 			}
 			// Remembers the last wolf aimed at so Fire can make it charge at the player.
@@ -396,24 +394,23 @@ public class Player : MonoBehaviour {
 						this.hit=hit;
 						GameObject target=hit.collider.transform.root.gameObject;
 						this.target=target;
-						Rigidbody rigidbody=target.GetComponent<Rigidbody>();
-						ArtificialInteligence otherScript=target.GetComponent<ArtificialInteligence>();
+						ArtificialInteligence wolfAI=target.GetComponent<ArtificialInteligence>();
 						// Body hits count a kill only if the wolf reports isDead after Die; head
 						// hits are counted later, when the follow bullet arrives.
 						if(target.tag=="prey" && hit.collider.gameObject.name!="Head"){
 							Instantiate(hitBloodEffect,hit.point,Quaternion.identity);
-							target.gameObject.SendMessage("Die");
-							if(GameStatus.CurrentDifficulty==DifficultyState.Kill && otherScript.isDead){
+							target.SendMessage("Die");
+							if(GameStatus.CurrentDifficulty==DifficultyState.Kill && wolfAI.isDead){
 								GameVariables.Killed+=1;
 							}
-							if(GameStatus.CurrentDifficulty==DifficultyState.Headshot && otherScript.isDead){
+							if(GameStatus.CurrentDifficulty==DifficultyState.Headshot && wolfAI.isDead){
 								GameVariables.Killed+=1;
 							}
 							// In the slow-motion mode a body shot fired without slow motion fails
 							// the mission at once.
 							if(GameStatus.CurrentDifficulty==DifficultyState.SlowMotion){
 								if(slowMotionExecuted){
-									if(otherScript.isDead){
+									if(wolfAI.isDead){
 										GameVariables.Killed+=1;
 									}
 								}else{
