@@ -66,21 +66,20 @@ public class LevelSelectionButtonClickEvents : MonoBehaviour {
                 // Runs from UnlockedLevelIndex down to 1, so ButtonList[0] is never changed here.
                 // An index above 9 would go past the list and throw.
                 for(int i=GameStatus.UnlockedLevelIndex;i>0;i--){
-                    dfButton temp = ButtonList[i];
-                    string str = temp.BackgroundSprite;
+                    dfButton button = ButtonList[i];
+                    string sprite = button.BackgroundSprite;
                     string suffix = null;
                     // "Button10" needs its last two characters, while every other name ends in a
                     // single digit.
-                    if(str == "Button10"){
-                        suffix = str.Substring(str.Length-2, 2);
+                    if(sprite == "Button10"){
+                        suffix = sprite.Substring(sprite.Length-2, 2);
                     }else{
-                        suffix = str.Substring(str.Length-1, 1);
+                        suffix = sprite.Substring(sprite.Length-1, 1);
                     }
                     // Example: "Button3" becomes "Button33" and "Button10" becomes "Button1010". A
                     // second pass would append again, which the flag below prevents.
-                    string unlockedStr = str + suffix;
-                    temp.BackgroundSprite = unlockedStr;
-                    temp.Enable();
+                    button.BackgroundSprite = sprite + suffix;
+                    button.Enable();
                 }
                 
                 GameStatus.LevelsToUnlock = false;
